@@ -1,0 +1,2 @@
+<%@ Page Language="C#" %>
+Admin page of the CMS UI.
