@@ -69,7 +69,7 @@ namespace EPiServer
 
                 public void ProcessRequest(HttpContext context)
                 {
-                    context.Response.Redirect(redirectTo);
+                    context.Response.Redirect(redirectTo + context.Request.Url.Query);
                 }
             }
         }
