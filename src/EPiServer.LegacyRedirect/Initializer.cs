@@ -14,8 +14,7 @@ namespace EPiServer.LegacyRedirect
 
         public void Initialize(InitializationEngine context)
         {
-            RouteBase route = new LegacyCmsRoute(Paths.ProtectedRootPath);
-            RouteTable.Routes.Add(route);
+            RouteTable.Routes.Add(new LegacyCmsRoute(Paths.ProtectedRootPath));
         }
 
         public void Preload(string[] parameters)
